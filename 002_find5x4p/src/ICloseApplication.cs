@@ -1,0 +1,7 @@
+namespace find5x4p
+{
+	public interface ICloseApplication
+	{
+		void XCloseApplication();
+	}
+}

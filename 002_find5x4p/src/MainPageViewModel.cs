@@ -1,0 +1,7 @@
+namespace find5x4p
+{
+	[Preserve(AllMembers = true)]
+	public class MainPageViewModel
+	{
+	}
+}
