@@ -9,6 +9,36 @@ namespace find5x4p
 {
     public partial class Multiplayer4 : ContentPage
     {
+        string lblTxtP1ElPuan, lblTxtP2ElPuan, lblTxtP3ElPuan, lblTxtInsElPuan;
+        string lblTxtP1TopPuan, lblTxtP2TopPuan, lblTxtP3TopPuan, lblTxtInsTopPuan;
+        string lblTxtP1FarkPuan1, lblTxtP2FarkPuan1, lblTxtP3FarkPuan1, lblTxtSizFarkPuan1;
+        string lblTxtP1FarkPuan2, lblTxtP2FarkPuan2, lblTxtP3FarkPuan2, lblTxtSizFarkPuan2;
+
+        public Label lblInsElPuan, P1lblBilElPuan, P2lblBilElPuan, P3lblBilElPuan;
+        public Label lblInsTopPuan, P1lblBilTopPuan, P2lblBilTopPuan, P3lblBilTopPuan;
+
+        public Deste4Multi deste;
+        public KapaliKartlar4Multi kapaliKartlar;
+        public El4Multi insan, bilgisayarP1, bilgisayarP2, bilgisayarP3;
+
+        public BilgisayarKartSec4Multi bilgisayarkartSecP1, bilgisayarkartSecP2, bilgisayarkartSecP3;
+        public int[] indexSecilenBilgisayarKartP1, indexSecilenBilgisayarKartP2, indexSecilenBilgisayarKartP3;
+        public int P1bilIndexSecilen1, P1bilIndexSecilen2, P1bilIndexSecilen3;
+        public int P2bilIndexSecilen1, P2bilIndexSecilen2, P2bilIndexSecilen3;
+        public int P3bilIndexSecilen1, P3bilIndexSecilen2, P3bilIndexSecilen3;
+        public int insIndexSecilen1, insIndexSecilen2, insIndexSecilen3;
+
+        public Kart4Multi elinsKartPuan1, elinsKartPuan2, elinsKartPuan3;
+        public Kart4Multi P1elbilKartPuan1, P1elbilKartPuan2, P1elbilKartPuan3;
+        public Kart4Multi P2elbilKartPuan1, P2elbilKartPuan2, P2elbilKartPuan3;
+        public Kart4Multi P3elbilKartPuan1, P3elbilKartPuan2, P3elbilKartPuan3;
+        public KartPuan4Multi insKartPuan, P1bilKartPuan, P2bilKartPuan, P3bilKartPuan;
+
+        public int insElPuan, P1bilElPuan, P2bilElPuan, P3bilElPuan;
+        public int insToplamPuan, P1bilToplamPuan, P2bilToplamPuan, P3bilToplamPuan;
+        public int lbSizPuan, P1lbRakipPuan, P2lbRakipPuan, P3lbRakipPuan;
+        public bool SonElMi;
+        public LiderlikTable4Multi lBoard;
 
         /// <summary>
         /// Round score text for the first computer player. The setter raises PropertyChanged so
