@@ -26,7 +26,8 @@ namespace find5x4p.Tests
         /// <summary>Starts the program as a user does, types the commands and returns the screen.</summary>
         public static string Run(params string[] commands)
         {
-            // Main menus of earlier runs still listen for the welcome message until they are collected.
+            // As in a new process: the main menus of earlier runs listen for the welcome message until they are collected.
+            Xamarin.Forms.Application.ClearCurrent();
             GC.Collect();
             GC.WaitForPendingFinalizers();
             TextReader input = Console.In;

@@ -12,7 +12,8 @@ namespace find5x4p.Tests
         {
             string screen = Phone.Run();
 
-            Assert.StartsWith("** Hoş Geldiniz ** Welcome! You play against three computer players.", screen);
+            Assert.StartsWith("** Hoş Geldiniz ** Welcome! You play against three computer players.\n[OK]\n== MainPage ==", screen);
+            Assert.Single(Regex.Matches(screen, "Hoş Geldiniz"));
             Assert.Equal(new[] { "MainPage" }, Phone.Pages(screen));
             Assert.Contains("multiplayer4Btn [4 Players]", screen);
         }
