@@ -23,7 +23,7 @@ namespace find5x4p.Tests
                 "\n  2.Player Score :  " + totals[2] + "\n  3.Player Score :  " + totals[3] + "\n\\[OK\\]\n\\*\\* GAME OVER \\*\\* "));
             // "New game" deals a fresh game on the main page; "main menu" opens the menu.
             string newGame = screen.Substring(screen.LastIndexOf("== Multiplayer4 =="));
-            Assert.Equal(17, Regex.Matches(newGame, "kart\\d+ \\[\\w+\\.png\\]  ").Count + Regex.Matches(newGame, "kart17 \\[\\w+\\.png\\]\n").Count);
+            Assert.Equal(17, Regex.Matches(newGame, "kart\\d+ \\[\\w+\\.png\\](?! \\(disabled\\))").Count);
             Assert.DoesNotMatch("ElPuan \\d", newGame);
             Assert.Equal(new[] { "Multiplayer4", "MainPage" }, Phone.Pages(screen).TakeLast(2));
 

@@ -19,7 +19,7 @@ namespace find5x4p.Tests
             // The leaderboard goes to a data folder of the tests' own.
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "find5x4p.Tests", Guid.NewGuid().ToString()));
             // As on the phone, the Android head is loaded before DependencyService looks for its services.
-            _ = typeof(MainActivity);
+            RuntimeHelpers.RunClassConstructor(typeof(MainActivity).TypeHandle);
             PhoneStandIn.Phone.Init();
         }
 
