@@ -124,7 +124,7 @@ namespace find5x4p
                                             kartSec[2] = kof.EnBuyukDegerliKart(ilkBilKartLst, j, kartSec[0], a);
                                             return kartSec;
                                         }
-                                        else if (kof.Sayi5Mu(ilkBilKartLst.KartGetir(a)) && kof.SayilarToplami5tenVe15tenFarkliMi(ilkBilKartLst.KartGetir(i), ilkBilKartLst.KartGetir(a)))
+                                        else if (kof.Sayi5Mu(ilkBilKartLst.KartGetir(a)) && kof.SayilarToplami5tenVe15tenFarkliMi(ilkBilKartLst.KartGetir(i), ilkBilKartLst.KartGetir(j)))
                                         {
                                             kartSec[0] = kof.EnBuyukDegerliKart(ilkBilKartLst, a, j, i);
                                             kartSec[1] = kof.EnBuyukDegerliKart(ilkBilKartLst, a, kartSec[0], j);

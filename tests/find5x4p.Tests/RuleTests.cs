@@ -85,5 +85,22 @@ namespace find5x4p.Tests
                 Assert.All(secilen, pozisyon => Assert.False(bilgisayar.OynandiMi(pozisyon)));
             }
         }
+
+        [Theory]
+        // Unplayed cards, the rest played: a five whose partners add up to 5 gives way to the pair.
+        [InlineData(new[] { "kupa", "kupa", "kupa", "kupa" }, new[] { 2, 3, 5, 9 }, new[] { 0, 1, 3 })]
+        public void TheComputerPicksByItsRules(string[] tipler, int[] degerler, int[] secilen)
+        {
+            El4Multi bilgisayar = new Deste4Multi().ElDagit();
+            for (int pozisyon = 0; pozisyon < 17; pozisyon++)
+            {
+                if (pozisyon < tipler.Length)
+                    bilgisayar.YerineKagitGeldi(pozisyon, new Kart4Multi(tipler[pozisyon], degerler[pozisyon]));
+                else
+                    bilgisayar.Oynandi(pozisyon);
+            }
+
+            Assert.Equal(secilen, new BilgisayarKartSec4Multi().BilgisayarDusunSec(bilgisayar));
+        }
     }
 }
