@@ -71,7 +71,7 @@ namespace find5x4p
 				if (!enBilKartLst.OynandiMi(i) && i != i1 && i != j2 && enBilKartLst.KartGetir(i).GetTip().Equals(enBilKartLst.KartGetir(i1).GetTip()) && y < enBilKartLst.KartGetir(i).GetDeger())
 				{
 					y = enBilKartLst.KartGetir(i).GetDeger();
-					return i;
+					x3 = i;
 				}
 			}
 
@@ -88,7 +88,7 @@ namespace find5x4p
 				if (!enBilKartLst.OynandiMi(i) && i != i1 && i != j2 && !enBilKartLst.KartGetir(i).Equals(enBilKartLst.KartGetir(x3)) && y > enBilKartLst.KartGetir(i).GetDeger())
 				{
 					y = enBilKartLst.KartGetir(i).GetDeger();
-					return i;
+					x3 = i;
 				}
 			}
 

@@ -87,8 +87,11 @@ namespace find5x4p.Tests
         }
 
         [Theory]
-        // Unplayed cards, the rest played: a five whose partners add up to 5 gives way to the pair.
+        // Unplayed cards, the rest played: a five whose partners add up to 5 gives way to the pair;
+        // a five takes its suit's two highest cards; a pair adding up to 5 takes the lowest other card.
         [InlineData(new[] { "kupa", "kupa", "kupa", "kupa" }, new[] { 2, 3, 5, 9 }, new[] { 0, 1, 3 })]
+        [InlineData(new[] { "kupa", "kupa", "kupa", "kupa", "kupa", "kupa" }, new[] { 5, 1, 2, 7, 9, 8 }, new[] { 0, 4, 5 })]
+        [InlineData(new[] { "kupa", "kupa", "maca", "sinek", "karo" }, new[] { 2, 3, 9, 6, 4 }, new[] { 0, 1, 4 })]
         public void TheComputerPicksByItsRules(string[] tipler, int[] degerler, int[] secilen)
         {
             El4Multi bilgisayar = new Deste4Multi().ElDagit();
