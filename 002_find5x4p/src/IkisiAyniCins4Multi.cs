@@ -386,7 +386,7 @@ namespace find5x4p
 			{
 				deger = kart1.GetDeger();
 			}
-			else if (kart1.GetDeger() < kart2.GetDeger())
+			else
 			{
 				deger = kart2.GetDeger();
 			}
