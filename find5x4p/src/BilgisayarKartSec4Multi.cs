@@ -119,8 +119,7 @@ namespace find5x4p
                                         {
 
                                             kartSec[0] = kof.EnBuyukDegerliKart(ilkBilKartLst, j, a, i);
-                                            // The doubled assignment just stores j in slot one.
-                                            kartSec[1] = kartSec[1] = j;
+                                            kartSec[1] = j;
                                             kartSec[2] = kof.EnBuyukDegerliKart(ilkBilKartLst, j, kartSec[0], a);
                                             return kartSec;
                                         }
