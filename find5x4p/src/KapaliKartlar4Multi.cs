@@ -10,19 +10,19 @@ namespace find5x4p
 		[Preserve(AllMembers = true)]
 		public KapaliKartlar4Multi()
 		{
-			this.kapaliKartlar     = new List<Kart4Multi>();
+			this.kapaliKartlar = new List<Kart4Multi>();
 		}
 
 		[Preserve(AllMembers = true)]
 		public void KartEkle(Kart4Multi kapaliKart)
 		{
-			this.kapaliKartlar    .Add(kapaliKart);
+			this.kapaliKartlar.Add(kapaliKart);
 		}
 
 		[Preserve(AllMembers = true)]
 		public void KartGitti()
 		{
-			this.kapaliKartlar    .RemoveAt(this.kapaliKartlar    .Count - 1);
+			this.kapaliKartlar.RemoveAt(this.kapaliKartlar.Count - 1);
 		}
 
 		[Preserve(AllMembers = true)]

@@ -1178,8 +1178,8 @@ namespace find5x4p
             Kart4Multi son10 = this.kapaliKartlar.UstKart();
             this.kapaliKartlar.KartGitti();
             this.insan.YerineKagitGeldi(this.insIndexSecilen2, son10);
-			this.KartGosterImageButton(son10, this.insanKartlar[this.insIndexSecilen2])
-			;
+			this.KartGosterImageButton(son10, this.insanKartlar[this.insIndexSecilen2]);
+			
 			this.insanKartlar[this.insIndexSecilen3].IsEnabled = true;
 			this.insanKartlar[this.insIndexSecilen3].Source = null;
             Kart4Multi son11 = this.kapaliKartlar.UstKart();
