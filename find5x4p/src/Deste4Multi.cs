@@ -27,7 +27,6 @@ namespace find5x4p
         {
             kartlarArray = new List<Kart4Multi>();
             string kartTipAyarla;
-            Kart4Multi girilenKart;
             for(var i =0; i<4;i++)
             {
                 switch(i)
@@ -50,68 +49,31 @@ namespace find5x4p
                 }
                 for(var j=1; j< 10; j++)
                 {
-                    girilenKart = new Kart4Multi(kartTipAyarla, j);
-                    kartlarArray.Add(girilenKart);
+                    kartlarArray.Add(new Kart4Multi(kartTipAyarla, j));
                 }
             }
-            kartTipAyarla = "siyah";
-            girilenKart = new Kart4Multi(kartTipAyarla, 50);
-            kartlarArray.Add(girilenKart);
-            kartTipAyarla = "kirmizi";
-            girilenKart = new Kart4Multi(kartTipAyarla, 50);
-            kartlarArray.Add(girilenKart);
+            kartlarArray.Add(new Kart4Multi("siyah", 50));
+            kartlarArray.Add(new Kart4Multi("kirmizi", 50));
 
-            kartTipAyarla = "kupa";
-            girilenKart = new Kart4Multi(kartTipAyarla, 20);
-            kartlarArray.Add(girilenKart);
-            kartTipAyarla = "maca";
-            girilenKart = new Kart4Multi(kartTipAyarla, 20);
-            kartlarArray.Add(girilenKart);
-            kartTipAyarla = "karo";
-            girilenKart = new Kart4Multi(kartTipAyarla, 20);
-            kartlarArray.Add(girilenKart);
-            kartTipAyarla = "sinek";
-            girilenKart = new Kart4Multi(kartTipAyarla, 20);
-            kartlarArray.Add(girilenKart);
+            kartlarArray.Add(new Kart4Multi("kupa", 20));
+            kartlarArray.Add(new Kart4Multi("maca", 20));
+            kartlarArray.Add(new Kart4Multi("karo", 20));
+            kartlarArray.Add(new Kart4Multi("sinek", 20));
 
-            kartTipAyarla = "kupa";
-            girilenKart = new Kart4Multi(kartTipAyarla, 30);
-            kartlarArray.Add(girilenKart);
-            kartTipAyarla = "maca";
-            girilenKart = new Kart4Multi(kartTipAyarla, 30);
-            kartlarArray.Add(girilenKart);
-            kartTipAyarla = "karo";
-            girilenKart = new Kart4Multi(kartTipAyarla, 30);
-            kartlarArray.Add(girilenKart);
-            kartTipAyarla = "sinek";
-            girilenKart = new Kart4Multi(kartTipAyarla, 30);
-            kartlarArray.Add(girilenKart);
+            kartlarArray.Add(new Kart4Multi("kupa", 30));
+            kartlarArray.Add(new Kart4Multi("maca", 30));
+            kartlarArray.Add(new Kart4Multi("karo", 30));
+            kartlarArray.Add(new Kart4Multi("sinek", 30));
 
-            kartTipAyarla = "kupa";
-            girilenKart = new Kart4Multi(kartTipAyarla, 40);
-            kartlarArray.Add(girilenKart);
-            kartTipAyarla = "maca";
-            girilenKart = new Kart4Multi(kartTipAyarla, 40);
-            kartlarArray.Add(girilenKart);
-            kartTipAyarla = "karo";
-            girilenKart = new Kart4Multi(kartTipAyarla, 40);
-            kartlarArray.Add(girilenKart);
-            kartTipAyarla = "sinek";
-            girilenKart = new Kart4Multi(kartTipAyarla, 40);
-            kartlarArray.Add(girilenKart);
+            kartlarArray.Add(new Kart4Multi("kupa", 40));
+            kartlarArray.Add(new Kart4Multi("maca", 40));
+            kartlarArray.Add(new Kart4Multi("karo", 40));
+            kartlarArray.Add(new Kart4Multi("sinek", 40));
 
-            kartTipAyarla = "kupa";
-            girilenKart = new Kart4Multi(kartTipAyarla, 100);
-            kartlarArray.Add(girilenKart);
-            kartTipAyarla = "maca";
-            girilenKart = new Kart4Multi(kartTipAyarla, 100);
-            kartlarArray.Add(girilenKart);
-            kartTipAyarla = "karo";
-            girilenKart = new Kart4Multi(kartTipAyarla, 100);
-            kartlarArray.Add(girilenKart);
-            kartTipAyarla = "sinek";
-            girilenKart = new Kart4Multi(kartTipAyarla, 100);
-            kartlarArray.Add(girilenKart);
+            kartlarArray.Add(new Kart4Multi("kupa", 100));
+            kartlarArray.Add(new Kart4Multi("maca", 100));
+            kartlarArray.Add(new Kart4Multi("karo", 100));
+            kartlarArray.Add(new Kart4Multi("sinek", 100));
 
             // AddRange on the list itself appends the same 54 card objects a second time, giving
             // 108 entries where each card object appears twice.

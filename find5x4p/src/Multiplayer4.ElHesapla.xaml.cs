@@ -812,9 +812,6 @@ namespace find5x4p
 
             int[] arrElPuanlari = new int[4];
 
-            int[] arrTogetherPuanlari = new int[4];
-
-
             P1bilElPuan = this.P1GoBilPuanTable();
 
             P2bilElPuan = this.P2GoBilPuanTable();
@@ -834,7 +831,7 @@ namespace find5x4p
             // PuanElSiralama is called with P1, P2 and P3 in slots 0 to 2 and the human in slot 3.
             // Its local names treat slot 0 as the human, but each result is read back from the
             // slot it was built in, so every seat gets the value computed for its own slot.
-            arrTogetherPuanlari = this.PuanElSiralama(arrElPuanlari); 
+            int[] arrTogetherPuanlari = this.PuanElSiralama(arrElPuanlari); 
 
             int insTestPuan = arrTogetherPuanlari[3];
 

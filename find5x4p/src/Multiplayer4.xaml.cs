@@ -460,8 +460,6 @@ namespace find5x4p
         public void BilgisayarinSectigiKartlar()
         {
             bilgisayarkartSecP1 = new BilgisayarKartSec4Multi();
-            indexSecilenBilgisayarKartP1 = new int[3];
-
             indexSecilenBilgisayarKartP1 = bilgisayarkartSecP1.BilgisayarDusunSec(bilgisayarP1);
 
             if (!bilgisayarkartSecP1.IsNullOrEmpty(indexSecilenBilgisayarKartP1))
@@ -474,8 +472,6 @@ namespace find5x4p
             }
 
             bilgisayarkartSecP2 = new BilgisayarKartSec4Multi();
-            indexSecilenBilgisayarKartP2 = new int[3];
-
             indexSecilenBilgisayarKartP2 = bilgisayarkartSecP2.BilgisayarDusunSec(bilgisayarP2);
 
             if (!bilgisayarkartSecP2.IsNullOrEmpty(indexSecilenBilgisayarKartP2))
@@ -486,8 +482,6 @@ namespace find5x4p
             }
 
             bilgisayarkartSecP3 = new BilgisayarKartSec4Multi();
-            indexSecilenBilgisayarKartP3 = new int[3];
-
             indexSecilenBilgisayarKartP3 = bilgisayarkartSecP3.BilgisayarDusunSec(bilgisayarP3);
 
             if (!bilgisayarkartSecP3.IsNullOrEmpty(indexSecilenBilgisayarKartP3))

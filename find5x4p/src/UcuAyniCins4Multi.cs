@@ -12,29 +12,24 @@ namespace find5x4p
         [Preserve(AllMembers = true)]
         public int KtPuan4Multi(Kart4Multi kart1, Kart4Multi kart2, Kart4Multi kart3)
         {
-            int puan;
             if(UcDegerinTBirlerBasamagi5Mu(kart1, kart2, kart3))
             {
                 // For example, cards 5, 20 and 30 total 55, which ends in 5, so the score is 5 x
                 // 55 = 275.
-                puan = 5 * (kart1.GetDeger() + kart2.GetDeger() + kart3.GetDeger());
-                return puan;
+                return 5 * (kart1.GetDeger() + kart2.GetDeger() + kart3.GetDeger());
             }
             else if(ikisi.Sayi5VarMi(kart1, kart2, kart3))
             {
-                puan = 5 * (kart1.GetDeger() + kart2.GetDeger() + kart3.GetDeger());
-                return puan;
+                return 5 * (kart1.GetDeger() + kart2.GetDeger() + kart3.GetDeger());
             }
             else if (!ikisi.SayilarToplami5tenVe15tenFarkliMi(kart1, kart2) || !ikisi.SayilarToplami5tenVe15tenFarkliMi(kart1, kart3) || !ikisi.SayilarToplami5tenVe15tenFarkliMi(kart2, kart3))
             {
-                puan = 5 * (kart1.GetDeger() + kart2.GetDeger() + kart3.GetDeger());
-                return puan;
+                return 5 * (kart1.GetDeger() + kart2.GetDeger() + kart3.GetDeger());
             }
             else
             {
                 // With no bonus condition the score is the plain value sum.
-                puan = kart1.GetDeger() + kart2.GetDeger() + kart3.GetDeger();
-                return puan;
+                return kart1.GetDeger() + kart2.GetDeger() + kart3.GetDeger();
             }
         }
         [Preserve(AllMembers = true)]
