@@ -11,8 +11,8 @@ namespace find5x4p
 			int puan = 0;
 			// 1, 2 or 3 names the card whose suit differs from the other two; 0 means no pair of
 			// suits matched, and then only the no-joker block further down can set a score.
-			int hngfkCins = HangisiFarkliCins(kart1, kart2, kart3);
-			if (hngfkCins == 1)
+			int hangisiFarkliCins = HangisiFarkliCins(kart1, kart2, kart3);
+			if (hangisiFarkliCins == 1)
 			{
 				// With the odd card a joker (value 50), a five in the pair or a pair summing to 5
 				// or 15 multiplies the whole three-card sum by five; otherwise the plain sum
@@ -76,7 +76,7 @@ namespace find5x4p
 				}
 			}
 
-			if (hngfkCins == 2)
+			if (hangisiFarkliCins == 2)
 			{
 				if (this.JokerMi(kart2))
 				{
@@ -133,7 +133,7 @@ namespace find5x4p
 				}
 			}
 
-			if (hngfkCins == 3)
+			if (hangisiFarkliCins == 3)
 			{
 				if (this.JokerMi(kart3))
 				{
@@ -194,7 +194,7 @@ namespace find5x4p
 			// branches above produced.
 			if (!this.JokerMi(kart1) && !this.JokerMi(kart2) && !this.JokerMi(kart3))
 			{
-				if (hngfkCins == 1)
+				if (hangisiFarkliCins == 1)
 				{
 					if (!this.SayilarToplami5tenVe15tenFarkliMi(kart2, kart3))
 					{
@@ -228,7 +228,7 @@ namespace find5x4p
 					}
 				}
 
-				if (hngfkCins == 2)
+				if (hangisiFarkliCins == 2)
 				{
 					if (!this.SayilarToplami5tenVe15tenFarkliMi(kart1, kart3))
 					{
@@ -262,7 +262,7 @@ namespace find5x4p
 					}
 				}
 
-				if (hngfkCins == 3)
+				if (hangisiFarkliCins == 3)
 				{
 					if (!this.SayilarToplami5tenVe15tenFarkliMi(kart1, kart2))
 					{
@@ -348,23 +348,23 @@ namespace find5x4p
 		[Preserve(AllMembers = true)]
 		public int HangisiFarkliCins(Kart4Multi kart1, Kart4Multi kart2, Kart4Multi kart3)
 		{
-			int hngfkCins = 0;
+			int hangisiFarkliCins = 0;
 			if (kart1.GetTip().Equals(kart2.GetTip()))
 			{
-				hngfkCins = 3;
+				hangisiFarkliCins = 3;
 			}
 
 			if (kart1.GetTip().Equals(kart3.GetTip()))
 			{
-				hngfkCins = 2;
+				hangisiFarkliCins = 2;
 			}
 
 			if (kart2.GetTip().Equals(kart3.GetTip()))
 			{
-				hngfkCins = 1;
+				hangisiFarkliCins = 1;
 			}
 
-			return hngfkCins;
+			return hangisiFarkliCins;
 		}
 
 		[Preserve(AllMembers = true)]
